@@ -34,7 +34,7 @@ namespace EJ.Web.Presentation.Controls
                 {
                     // Parsed on first access and cached. If the root isn't a DataTemplate, the
                     // result is null and each later access parses again.
-                    this.dataTemplate = XamlReader.Load(ControlTemplate) as DataTemplate;
+                    this.dataTemplate = XamlReader.Parse(ControlTemplate) as DataTemplate;
                 }
                 return this.dataTemplate;
             }
